@@ -1,0 +1,77 @@
+using UnityEngine;
+
+/// <summary>
+/// Game-over screen built on the same pause-panel objects and tween groups that playingControls
+/// uses.
+/// </summary>
+public class gameOver : MonoBehaviour {
+	
+	// (2) plays the forward half of the first two tween elements
+	
+	
+	private void gameOverTweensAndStuff()
+	{
+		AdmobAdds.Load_Interstitial();
+		
+		GameObject.Find("PausePanelInner").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("PausePanelInner").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+		
+		GameObject.Find("PauseBackgroundTexture").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("PauseBackgroundTexture").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+		
+		// These buttons must be re-enabled here. Interaction on a dfGUI control needs both
+		// IsEnabled and IsInteractive set.
+		GameObject.Find("Restart").GetComponent<dfTextureSprite>().IsEnabled = true;  
+		GameObject.Find("Restart").GetComponent<dfTextureSprite>().IsInteractive = true;  
+		GameObject.Find("Restart").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("Restart").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+		
+		GameObject.Find("MainMenu").GetComponent<dfTextureSprite>().IsEnabled = true;  
+		GameObject.Find("MainMenu").GetComponent<dfTextureSprite>().IsInteractive = true;  
+		GameObject.Find("MainMenu").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("MainMenu").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+        
+		GameObject.Find("Share").GetComponent<dfTextureSprite>().IsEnabled = true;  
+		GameObject.Find("Share").GetComponent<dfTextureSprite>().IsInteractive = true;  
+		GameObject.Find("Share").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("Share").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+		
+		GameObject.Find("HighScore").GetComponent<dfTextureSprite>().IsEnabled = true;  
+		GameObject.Find("HighScore").GetComponent<dfTextureSprite>().IsInteractive = true;  
+		GameObject.Find("HighScore").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("HighScore").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+		
+		GameObject.Find("LabelGameOverOrPause").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("LabelGameOverOrPause").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+		
+		GameObject.Find("TotalScoreLeft").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("TotalScoreLeft").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+		
+		GameObject.Find("TotalScoreRight").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("TotalScoreRight").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+		
+		GameObject.Find("TimeSurvivedLeft").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("TimeSurvivedLeft").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+		
+		GameObject.Find("StageReachedLabelLeft").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("StageReachedLabelLeft").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+		
+		GameObject.Find("MainMenuPanelMobile").GetComponent<dfTweenGroup>().Tweens[0].Play();	// (2)
+		GameObject.Find("MainMenuPanelMobile").GetComponent<dfTweenGroup>().Tweens[1].Play();	// (2)
+
+		// Resume gets the same forward tweens as the other widgets. Its group is then disabled and
+		// re-enabled within the same call.
+		GameObject.Find("Resume").GetComponent<dfTweenGroup>().Tweens[0].Play();;
+		GameObject.Find("Resume").GetComponent<dfTweenGroup>().Tweens[1].Play();;
+		GameObject.Find("Resume").GetComponent<dfTweenGroup>().enabled =false;
+		GameObject.Find("Resume").GetComponent<dfTweenGroup>().enabled =true;
+		
+		// Explode runs only if a Player-tagged object exists, and that object must carry a
+		// HenchHealth component.
+		if(GameObject.FindGameObjectWithTag("Player"))
+		GameObject.FindGameObjectWithTag("Player").GetComponent<HenchHealth>().Explode();
+		
+		
+
+	}
+}
