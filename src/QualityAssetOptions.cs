@@ -81,7 +81,7 @@ public class QualityAssetOptions : MonoBehaviour {
 			PlayerPrefs.SetInt("reflectOnOff", 0);
 			PlayerPrefs.SetInt("HighOn", 0);
 			PlayerPrefs.SetInt("MedOn", 0);
-			PlayerPrefs.SetInt("LowOn", 0);
+			PlayerPrefs.SetInt("LowOn", 1);
 			
 			GameObject.Find("OffOn").GetComponent<dfCheckbox>().IsChecked= false;
 			GameObject.Find("MedOn").GetComponent<dfCheckbox>().IsChecked = false;

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Puts one of its projectile into the scene at the launcher each time it shoots.
+/// </summary>
+public class WeaponLauncher : MonoBehaviour {
+	public GameObject Missile;
+
+	public void Shoot () {
+		Instantiate (Missile, transform.position, Quaternion.identity);
+	}
+}
