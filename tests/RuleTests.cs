@@ -62,7 +62,7 @@ public class RuleTests
 		Play ("QuickGame Classic wait:0.2");
 		dfProgressBar bar = Get<dfProgressBar> ("ProgressBar");
 		List<float> values = new List<float> ();
-		while (Application.loadedLevel == 0) {
+		while (Application.loadedLevel == 0 && values.Count < 200) {
 			values.Add (bar.Value);
 			Engine.Frame ();
 		}
