@@ -85,7 +85,7 @@ public class HowToPlayButton : MonoBehaviour {
 		GetComponent<AudioSource> ().Play ();
 		// Waits one full click length before swapping in the typing clip, so the click is heard
 		// uncut.
-		yield return  new WaitForSeconds(GetComponent<AudioSource>().audio.clip.length);
+		yield return  new WaitForSeconds(GetComponent<AudioSource>().clip.length);
 		howToPlayLabel.Text = "";
 		chDetails = null;
 

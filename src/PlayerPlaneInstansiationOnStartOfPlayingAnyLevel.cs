@@ -13,33 +13,33 @@ public class PlayerPlaneInstansiationOnStartOfPlayingAnyLevel : MonoBehaviour {
 		if (planeSelection2.planeSelectedForPlaying.Equals("Bird"))
 		{
 			Instantiate (jets[0],new Vector3(0, 0, 0), Quaternion.identity);
-			((GameObject.Find ("FlightCamera").GetComponent<AudioSource> ()) as AudioSource).audio.clip= jetSounds [0];
+			GameObject.Find ("FlightCamera").GetComponent<AudioSource> ().clip= jetSounds [0];
 			GameObject.Find ("CockpitOutside").GetComponent<dfButton>().IsVisible=false;
 		
 		}
 		if (planeSelection2.planeSelectedForPlaying.Equals("Old"))
 		{
 			Instantiate (jets[1],new Vector3(0, 0, 0), Quaternion.identity);
-			((GameObject.Find ("FlightCamera").GetComponent<AudioSource> ()) as AudioSource).audio.clip= jetSounds [1];
+			GameObject.Find ("FlightCamera").GetComponent<AudioSource> ().clip= jetSounds [1];
 			GameObject.Find ("CockpitOutside").GetComponent<dfButton>().IsVisible=true;
 			GameObject.Find ("RocketFire").GetComponent<dfButton>().IsVisible=false;
 		}
 		if (planeSelection2.planeSelectedForPlaying.Equals("Alien"))
 		{
 			Instantiate (jets[2],new Vector3(0, 0, 0), Quaternion.identity);
-			((GameObject.Find ("FlightCamera").GetComponent<AudioSource> ()) as AudioSource).audio.clip= jetSounds [2];
+			GameObject.Find ("FlightCamera").GetComponent<AudioSource> ().clip= jetSounds [2];
 			GameObject.Find ("CockpitOutside").GetComponent<dfButton>().IsVisible=false;
 		}
 		if (planeSelection2.planeSelectedForPlaying.Equals("F16"))
 		{
 			Instantiate (jets[3],new Vector3(0, 0, 0), Quaternion.identity);
-			((GameObject.Find ("FlightCamera").GetComponent<AudioSource> ()) as AudioSource).audio.clip= jetSounds [0];
+			GameObject.Find ("FlightCamera").GetComponent<AudioSource> ().clip= jetSounds [0];
 			GameObject.Find ("CockpitOutside").GetComponent<dfButton>().IsVisible=true;
 		}
 		if (planeSelection2.planeSelectedForPlaying.Equals("Mirage"))
 		{
 			Instantiate (jets[4],new Vector3(0, 0, 0), Quaternion.identity);
-			((GameObject.Find ("FlightCamera").GetComponent<AudioSource> ()) as AudioSource).audio.clip= jetSounds [0];
+			GameObject.Find ("FlightCamera").GetComponent<AudioSource> ().clip= jetSounds [0];
 			GameObject.Find ("CockpitOutside").GetComponent<dfButton>().IsVisible=false;
 		}
 

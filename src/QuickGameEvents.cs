@@ -45,7 +45,7 @@ public class QuickGameEvents : MonoBehaviour {
 		if (! GetComponent<AudioSource>().isPlaying)
 		{
 			GetComponent<AudioSource>().Play ();
-			yield return new WaitForSeconds(GetComponent<AudioSource>().audio.clip.length);
+			yield return new WaitForSeconds(GetComponent<AudioSource>().clip.length);
 		}
 	}
 
