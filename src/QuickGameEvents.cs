@@ -60,16 +60,16 @@ public class QuickGameEvents : MonoBehaviour {
 		
 		GameObject.Find("ModesButtonPanel").GetComponent<dfPanel>().IsVisible =true;
 		
-		GameObject.Find( "Classic" ).GetComponent<dfTweenGroup>().Tweens[0].Play();; 
+		GameObject.Find( "Classic" ).GetComponent<dfTweenGroup>().Tweens[0].Play(); 
 		GameObject.Find( "Modern" ).GetComponent<dfTweenGroup>().Tweens[1].Play(); 
 		
-		GameObject.Find( "Modern" ).GetComponent<dfTweenGroup>().Tweens[0].Play();; 
+		GameObject.Find( "Modern" ).GetComponent<dfTweenGroup>().Tweens[0].Play(); 
 		GameObject.Find( "Invasion" ).GetComponent<dfTweenGroup>().Tweens[1].Play();
 
-		GameObject.Find( "Invasion" ).GetComponent<dfTweenGroup>().Tweens[0].Play();; 
+		GameObject.Find( "Invasion" ).GetComponent<dfTweenGroup>().Tweens[0].Play(); 
 		GameObject.Find( "Classic" ).GetComponent<dfTweenGroup>().Tweens[1].Play(); 
 
-		GameObject.Find( "Blend" ).GetComponent<dfTweenGroup>().Tweens[0].Play();; 
+		GameObject.Find( "Blend" ).GetComponent<dfTweenGroup>().Tweens[0].Play(); 
 		GameObject.Find( "Blend" ).GetComponent<dfTweenGroup>().Tweens[1].Play(); 
 
 	}

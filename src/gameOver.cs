@@ -61,8 +61,8 @@ public class gameOver : MonoBehaviour {
 
 		// Resume gets the same forward tweens as the other widgets. Its group is then disabled and
 		// re-enabled within the same call.
-		GameObject.Find("Resume").GetComponent<dfTweenGroup>().Tweens[0].Play();;
-		GameObject.Find("Resume").GetComponent<dfTweenGroup>().Tweens[1].Play();;
+		GameObject.Find("Resume").GetComponent<dfTweenGroup>().Tweens[0].Play();
+		GameObject.Find("Resume").GetComponent<dfTweenGroup>().Tweens[1].Play();
 		GameObject.Find("Resume").GetComponent<dfTweenGroup>().enabled =false;
 		GameObject.Find("Resume").GetComponent<dfTweenGroup>().enabled =true;
 		

@@ -39,7 +39,6 @@ public class playingControls : MonoBehaviour {
 			if(Input.GetButton("Fire2"))
 			{
 				if(GameObject.FindGameObjectWithTag("Player"))
-				if(GameObject.FindGameObjectWithTag("Player"))
 					GameObject.FindGameObjectWithTag("Player").GetComponent<WeaponController>().WeaponLists[1].Shoot();	
 			}
 			if(Input.GetButtonDown("Jump"))
