@@ -98,9 +98,9 @@ public class ProgressBarScript : MonoBehaviour {
 			GameObject.Find("PausePanel").GetComponent<dfPanel>().IsEnabled=false;
 			// Unmutes every source that pause muted, since the new scene may reuse persistent
 			// sources.
-			AudioSource[] goArray = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-			for(int i=0;i<goArray.Length;i++){
-				goArray[i].mute=false;
+			AudioSource[] allAudios = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+			for(int i=0;i<allAudios.Length;i++){
+				allAudios[i].mute=false;
 			}
 		    StartCoroutine(Reload ());
 		}
@@ -108,9 +108,9 @@ public class ProgressBarScript : MonoBehaviour {
 		{
 			Time.timeScale=1;
 			GameObject.Find("PausePanel").GetComponent<dfPanel>().IsEnabled=false;
-			AudioSource[] goArray = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-			for(int i=0;i<goArray.Length;i++){
-				goArray[i].mute=false;
+			AudioSource[] allAudios = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+			for(int i=0;i<allAudios.Length;i++){
+				allAudios[i].mute=false;
 			}
 			StartCoroutine(MainMenu());
 

@@ -25,9 +25,9 @@ public class YesNoscriptLevelOneZero : MonoBehaviour {
 			GameObject.Find("Quit").GetComponent<dfTweenGroup>().Tweens[3].Play();
 			GameObject.Find("QuitLabel").GetComponent<dfTweenGroup>().Tweens[2].Play();
 			GameObject.Find("QuitLabel").GetComponent<dfTweenGroup>().Tweens[3].Play();
-			AudioSource[] goArray = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
-			for(int i=0;i<goArray.Length;i++){
-				goArray[i].mute=false;
+			AudioSource[] allAudios = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+			for(int i=0;i<allAudios.Length;i++){
+				allAudios[i].mute=false;
 			}
 			// Undoes the pause that opening the dialog applies.
 			Time.timeScale=1;

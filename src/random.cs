@@ -18,8 +18,8 @@ public class random : MonoBehaviour {
 	
 	public int Amount;
 	public GameObject[] tempObejct;
-	private GameObject astroids;
-	private int xSize;
+	private GameObject asteroid;
+	private int size;
 	
 	public bool Again; 
 	void Awake()
@@ -32,11 +32,11 @@ public class random : MonoBehaviour {
 		{
 			// Integer Random.Range excludes the maximum, so x lies in minX..maxX-1, and likewise
 			// for y and z.
-			astroids = Instantiate(tempObejct[Random.Range(0,tempObejct.Length)],new Vector3(Random.Range(minX,maxX),Random.Range(minY,maxY),Random.Range(minZ,maxZ)),Quaternion.identity) as GameObject;
+			asteroid = Instantiate(tempObejct[Random.Range(0,tempObejct.Length)],new Vector3(Random.Range(minX,maxX),Random.Range(minY,maxY),Random.Range(minZ,maxZ)),Quaternion.identity) as GameObject;
 			// The uniform scale is 8 to 14 inclusive, because 15 is excluded.
-			xSize = Random.Range(8,15);
-			astroids.transform.localScale = new Vector3(xSize,xSize,xSize);
-			astroids.isStatic = true;
+			size = Random.Range(8,15);
+			asteroid.transform.localScale = new Vector3(size,size,size);
+			asteroid.isStatic = true;
 		}	
 
 	
@@ -49,10 +49,10 @@ public class random : MonoBehaviour {
 			// Again is cleared first, so each setting spawns exactly one asteroid.
 			Again = false;
 		
-			astroids = Instantiate(tempObejct[Random.Range(0,tempObejct.Length)],new Vector3(Random.Range(minX,maxX),Random.Range(minY,maxY),Random.Range(minZ,maxZ)),Quaternion.identity) as GameObject;
-			xSize = Random.Range(8,15);
-			astroids.transform.localScale = new Vector3(xSize,xSize,xSize);
-			astroids.isStatic = true;
+			asteroid = Instantiate(tempObejct[Random.Range(0,tempObejct.Length)],new Vector3(Random.Range(minX,maxX),Random.Range(minY,maxY),Random.Range(minZ,maxZ)),Quaternion.identity) as GameObject;
+			size = Random.Range(8,15);
+			asteroid.transform.localScale = new Vector3(size,size,size);
+			asteroid.isStatic = true;
 		}	
 	
 	}
