@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Puts one of its projectile into the scene at the launcher each time it shoots.
+/// Puts its projectile into the scene at the launcher each time it shoots.
 /// </summary>
 public class WeaponLauncher : MonoBehaviour {
 	public GameObject Missile;
